@@ -114,11 +114,9 @@ public class MobileUIController : CustomUnitySingleton<MobileUIController> {
 			// Tilt magnitude goes through the curve, is scaled by 1 + 2 × sensitivity, clamped to
 			// 1 and given back its sign. Example: curve 0.4, sensitivity 0.5 gives -0.8;
 			// sensitivity 1 gives 1.2, clamped to 1.
-			float left = -Mathf.Clamp(SteeringCurve.Evaluate (Math.Abs(Input.acceleration.x)) * (1 + 2 * DataManager.Instance.persistentObject.steerSensitivity), -1, 1);
-			return left;
+			return -Mathf.Clamp(SteeringCurve.Evaluate (Math.Abs(Input.acceleration.x)) * (1 + 2 * DataManager.Instance.persistentObject.steerSensitivity), -1, 1);
 		}else{
-			float right = Mathf.Clamp(SteeringCurve.Evaluate (Math.Abs(Input.acceleration.x)) * (1 + 2 * DataManager.Instance.persistentObject.steerSensitivity), -1, 1);
-			return right;
+			return Mathf.Clamp(SteeringCurve.Evaluate (Math.Abs(Input.acceleration.x)) * (1 + 2 * DataManager.Instance.persistentObject.steerSensitivity), -1, 1);
 		}
 	}
 
