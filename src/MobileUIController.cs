@@ -82,9 +82,7 @@ public class MobileUIController : CustomUnitySingleton<MobileUIController> {
 
 	void Update(){
 		if (controlType) {
-			float steerLeft = 0;
-			float steerRight = 0;
-			uiSteering = steerLeft + steerRight;
+			uiSteering = 0;
 		} else {
 			uiSteering = AccelerometerSteering ();
 		}
